@@ -69,5 +69,22 @@ namespace TelerikDataGrid
                 (sender as DispatcherTimer)?.Stop();
             }
         }
+
+        private void SubItemTemplate_OnLoaded(object sender, RoutedEventArgs e)
+        {
+            Grid grid = (Grid)sender;
+            Item item = (Item)grid.DataContext;
+
+            // The template is shared by all added columns, so find this cell's column from where it
+            // sits in the grid; its header is the index of the SubItem that it shows.
+            Point center = new Point(grid.ActualWidth / 2, grid.ActualHeight / 2);
+            Point point = grid.TransformToVisual(DataGrid).TransformPoint(center);
+            Telerik.UI.Xaml.Controls.Grid.DataGridCellInfo cellInfo = DataGrid.HitTestService.CellInfoFromPoint(point);
+            int index = int.Parse((string)cellInfo.Column.Header);
+
+            // Loaded fires again when the grid reuses the cell, so replace rather than add.
+            grid.Children.Clear();
+            grid.Children.Add(new TextBlock { Text = item.SubItems[index].Value });
+        }
     }
 }
