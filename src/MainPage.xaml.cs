@@ -54,7 +54,7 @@ namespace TelerikDataGrid
             // adding SubItems to expand dynamically its ColumnsCount
             DataGrid.Columns.Add(new Telerik.UI.Xaml.Controls.Grid.DataGridTemplateColumn
             {
-                Header = string.Format("{0}", DataGrid.Columns.Count - 2),
+                Header = (DataGrid.Columns.Count - 2).ToString(),
                 SizeMode = Telerik.UI.Xaml.Controls.Grid.DataGridColumnSizeMode.Fixed,
                 CellContentTemplate = (DataTemplate)Resources["SubItemTemplate"],
                 Width = 100
